@@ -24,7 +24,7 @@ namespace VaultLib
         /// Left null until it is assigned; the setter stores the caller's array reference, not a
         /// copy.
         /// </summary>
-        protected VaultTransactionHistoryItem[] _histItems;
+        protected VaultTxHistoryItem[] _histItems;
 
         /// <summary>
         /// The transaction number this item belongs to
@@ -117,7 +117,7 @@ namespace VaultLib
         /// <summary>
         /// Subtransactions
         /// </summary>
-        public VaultTransactionHistoryItem[] HistoryItems
+        public VaultTxHistoryItem[] HistoryItems
         {
             get { return _histItems; }
             set { _histItems = value;}

@@ -1,0 +1,12 @@
+using System;
+
+namespace VaultLib
+{
+	[Serializable]
+	public class VaultFolderDelta
+	{
+		public VaultFolderDelta()
+		{
+		}
+	}
+}
