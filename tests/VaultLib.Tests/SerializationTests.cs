@@ -25,8 +25,9 @@ namespace VaultLib.Tests
 			VaultRepositoryDelta delta = new VaultRepositoryDelta();
 			delta.Root = new VaultFolderDelta();
 			delta.Shares = new long[] { 1, 2 };
-			Assert.NotNull(RoundTrip(delta).Root);
-			Assert.Equal(delta.Shares, RoundTrip(delta).Shares);
+			VaultRepositoryDelta deltaCopy = RoundTrip(delta);
+			Assert.NotNull(deltaCopy.Root);
+			Assert.Equal(delta.Shares, deltaCopy.Shares);
 
 			VaultServiceVersion version = new VaultServiceVersion();
 			version.BuildVersion = "1.0";
