@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace VaultLib
 {
@@ -91,14 +92,14 @@ namespace VaultLib
               if(bChar)
               {
                 // Only ASCII letters get a bracket pair, e.g. 'a' becomes "[aA]"; other characters
-                // are appended unchanged.
+                // are escaped, so they match only themselves.
                 if(bCaseInsensitve)
                   strBuiler.AppendFormat("[{0}{1}]", c, cAltCase);
                 else
                   strBuiler.Append(c);
               }
               else
-                strBuiler.AppendFormat("{0}", c);
+                strBuiler.Append(Regex.Escape(c.ToString()));
 
               bEscape=false;
               break;

@@ -19,6 +19,10 @@ namespace VaultLib.Tests
 			string escaped = new Wildcard(@"a\*\?").ToRegex(false);
 			Assert.Matches(escaped, "a*?");
 			Assert.DoesNotMatch(escaped, "abc");
+
+			string literal = new Wildcard("c++ [1] (2).txt").ToRegex(true);
+			Assert.Matches(literal, "C++ [1] (2).TXT");
+			Assert.DoesNotMatch(literal, "cc 1 2.txt");
 		}
 	}
 }
