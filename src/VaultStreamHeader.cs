@@ -232,8 +232,8 @@ namespace VaultLib
 			byte[] crcBuf = new byte[_size_crc]; 
 			ReadBytes( s, crcBuf, 0, _size_crc );
 			MemoryStream crcStrm = new MemoryStream(crcBuf);
-			BinaryReader bwCRC = new BinaryReader( crcStrm );
-			bufCRC = bwCRC.ReadUInt32();
+			BinaryReader brCRC = new BinaryReader( crcStrm );
+			bufCRC = brCRC.ReadUInt32();
 
 			//
 			// -- We've got our fields populated, recompute the CRC for the header,

@@ -16,9 +16,9 @@ namespace VaultLib
     /// <summary>
     /// Convert the wildcard to a regular expression
     /// </summary>
-    public string ToRegex(bool bCaseInsensitve)
+    public string ToRegex(bool bCaseInsensitive)
     {
-      StringBuilder strBuiler = new StringBuilder();
+      StringBuilder strBuilder = new StringBuilder();
 
       // A null wildcard gives an empty string with no anchors.
       if(strWildcard != null)
@@ -28,7 +28,7 @@ namespace VaultLib
         char c, cAltCase;
 
         // The anchors make the whole name match, not just part of it.
-        strBuiler.Append("^");
+        strBuilder.Append("^");
 
         for(int nLoop = 0; nLoop < strWildcard.Length; nLoop++)
         {
@@ -39,25 +39,25 @@ namespace VaultLib
             case '*':
               if(bEscape)
               {
-                strBuiler.Append("\\*");
+                strBuilder.Append("\\*");
                 bEscape = false; 
               }
               else
-                strBuiler.Append(".*");
+                strBuilder.Append(".*");
               break;
             // A dot is always made literal, escaped or not.
             case '.': 
-              strBuiler.Append("\\.");
+              strBuilder.Append("\\.");
               bEscape=false;
               break;
             case '?':
               if(bEscape)
               {
-                strBuiler.Append("\\?");
+                strBuilder.Append("\\?");
                 bEscape = false;
               }
               else
-                strBuiler.Append('.');
+                strBuilder.Append('.');
               break;
             // A lone backslash only marks the next character as escaped and appends nothing, so a
             // trailing backslash adds nothing to the pattern. Two backslashes give one literal
@@ -65,7 +65,7 @@ namespace VaultLib
             case '\\':
               if(bEscape)
               {
-                strBuiler.Append("\\\\");
+                strBuilder.Append("\\\\");
                 bEscape=false;
               }
               else
@@ -93,23 +93,23 @@ namespace VaultLib
               {
                 // Only ASCII letters get a bracket pair, e.g. 'a' becomes "[aA]"; other characters
                 // are escaped, so they match only themselves.
-                if(bCaseInsensitve)
-                  strBuiler.AppendFormat("[{0}{1}]", c, cAltCase);
+                if(bCaseInsensitive)
+                  strBuilder.AppendFormat("[{0}{1}]", c, cAltCase);
                 else
-                  strBuiler.Append(c);
+                  strBuilder.Append(c);
               }
               else
-                strBuiler.Append(Regex.Escape(c.ToString()));
+                strBuilder.Append(Regex.Escape(c.ToString()));
 
               bEscape=false;
               break;
           }
         }
         
-        strBuiler.Append("$");
+        strBuilder.Append("$");
       }
 
-      return strBuiler.ToString();
+      return strBuilder.ToString();
     }
   }
 }
