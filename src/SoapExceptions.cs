@@ -79,7 +79,7 @@ namespace VaultLib
             }
             catch
             {	// pattern probably off - return generic code...
-                statusCode = "-1";;
+                statusCode = "-1";
             }
 
             return statusCode;
@@ -102,7 +102,7 @@ namespace VaultLib
             }
             catch
             {	// pattern probably off - return generic code...
-                statusCode = "-1";;
+                statusCode = "-1";
             }
 
             return statusCode;

@@ -2,8 +2,6 @@ using System;
 
 namespace VaultLib
 {
-	using System;
-
 	[Serializable()]
 	public class VaultServiceVersion : VaultServiceVersionBase {
 		protected string _strBuildVersion;

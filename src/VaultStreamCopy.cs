@@ -51,7 +51,7 @@ namespace VaultLib
 				 nBufSize ) )
 			{
 				// As we are reading, update the crc for the data we have.
-                                crc.Compute( buf, ( UInt64 )0, (UInt64)nRead, ref nCRC );
+                                crc.Compute( buf, 0, (UInt64)nRead, ref nCRC );
 				sOut.Write(buf, 0, nRead); 
 				lOut += nRead;
 			}

@@ -206,9 +206,7 @@ namespace VaultLib
 			// the writer hashed.
 			byte[] buf = new byte[HeaderSize - _size_crc];
 
-			int nOffset = 0;
-			
-			ReadBytes( s, buf, nOffset, HeaderSize - _size_crc );
+			ReadBytes( s, buf, 0, HeaderSize - _size_crc );
 	
 			//
 			// --  blit the header portion into the header...
